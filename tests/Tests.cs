@@ -14,6 +14,51 @@ public class Tests {
 		Console.SetOut(log);
 	}
 
+	static MainMenu StartMenu () {
+		MainMenu menu = Program.LoadMenu();
+		menu.gameObject.SendMessage("Awake");
+		menu.gameObject.SendMessage("Start");
+		Engine.Run(3);
+		return menu;
+	}
+
+	static void Tap (GameObject button) {
+		Engine.Tap(button.transform.position.x, button.transform.position.y);
+		Engine.Run(3);
+	}
+
+	[Fact]
+	public void MenuStartBringsTheMenuPageIn () {
+		MainMenu menu = StartMenu();
+		Assert.Contains("Ad MENU", log.ToString());
+		Assert.Equal(15f, menu.menu_play.transform.position.y);
+		Assert.Equal(1f, menu.menu_title.renderer.material.color.a);
+	}
+
+	[Fact]
+	public void MenuStartForStoreBringsTheStorePageInOnce () {
+		MainMenu.forStore = true;
+		MainMenu menu = StartMenu();
+		Assert.False(MainMenu.forStore);
+		Assert.Equal(-38.7f, menu.home_store.transform.position.x);
+		Assert.Equal(10f, menu.menu_play.transform.position.y);
+	}
+
+	[Fact]
+	public void MenuTapsSwitchPagesAndPlayLoads () {
+		MainMenu menu = StartMenu();
+		Tap(menu.menu_setting);
+		Assert.Equal(13f, menu.home_setting.transform.position.y);
+		Assert.Equal(10f, menu.menu_play.transform.position.y);
+		Tap(menu.home_setting);
+		Assert.Equal(10f, menu.home_setting.transform.position.y);
+		Assert.Equal(15f, menu.menu_play.transform.position.y);
+		Loading.leveltoLoad = null;
+		Tap(menu.menu_play);
+		Assert.Equal("UpgradeWeapon", Loading.leveltoLoad);
+		Assert.Equal("Loading", Application.loadedLevelName);
+	}
+
 	[Theory]
 	[InlineData("SETTINGS", "Settings"), InlineData("PLAY", "UpgradeWeapon"), InlineData("STORE", "Store"), InlineData("HOME", "Menu")]
 	public void GuiClickLoadsItsScene (string clicked, string level) {
