@@ -16,7 +16,8 @@ public static class Program {
 	static readonly FieldInfo[] objects = typeof(MainMenu).GetFields().Where(f => f.FieldType == typeof(GameObject)).ToArray();
 
 	/// <summary>
-	/// Object i stands at (2i, 2i), so no two ever overlap: those moved along x stay left of x -24.
+	/// Builds the scene and sends Awake and Start, as the engine does on a load. Object i stands at (2i, 2i), so
+	/// no two ever overlap: those moved along x stay left of x -24.
 	/// </summary>
 	public static MainMenu LoadMenu () {
 		Application.LoadLevel("Menu");
@@ -32,13 +33,13 @@ public static class Program {
 			go.AddComponent<BoxCollider>();
 			objects[i].SetValue(menu, go);
 		}
+		camera.SendMessage("Awake");
+		camera.SendMessage("Start");
 		return menu;
 	}
 
 	static void Main () {
 		MainMenu menu = LoadMenu();
-		menu.gameObject.SendMessage("Awake");
-		menu.gameObject.SendMessage("Start");
 		Engine.Run(3);
 		Print(menu);
 		string line;

@@ -16,8 +16,6 @@ public class Tests {
 
 	static MainMenu StartMenu () {
 		MainMenu menu = Program.LoadMenu();
-		menu.gameObject.SendMessage("Awake");
-		menu.gameObject.SendMessage("Start");
 		Engine.Run(3);
 		return menu;
 	}
